@@ -13,8 +13,8 @@ internal sealed class _SmallBasicProgram
         Microsoft.SmallBasic.Library.GraphicsWindow.MouseDown += new Microsoft.SmallBasic.Library.SmallBasicCallback(mouseclick);
         Microsoft.SmallBasic.Library.GraphicsWindow.MouseMove += new Microsoft.SmallBasic.Library.SmallBasicCallback(mousedrag);
         Microsoft.SmallBasic.Library.GraphicsWindow.MouseUp += new Microsoft.SmallBasic.Library.SmallBasicCallback(mouseup);
-        esc = (Microsoft.SmallBasic.Library.Primitive)"Escape";
-        @return = (Microsoft.SmallBasic.Library.Primitive)"Return";
+        esc = "Escape";
+        @return = "Return";
         Microsoft.SmallBasic.Library.GraphicsWindow.KeyDown += new Microsoft.SmallBasic.Library.SmallBasicCallback(keydown);
         Microsoft.SmallBasic.Library.GraphicsWindow.KeyUp += new Microsoft.SmallBasic.Library.SmallBasicCallback(keyup);
         Microsoft.SmallBasic.Library.TextWindow.PauseIfVisible();
@@ -40,7 +40,7 @@ internal sealed class _SmallBasicProgram
         {
             if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Mouse.IsRightButtonDown))
             {
-                Microsoft.SmallBasic.Library.GraphicsWindow.PenColor = (Microsoft.SmallBasic.Library.Primitive)"Black";
+                Microsoft.SmallBasic.Library.GraphicsWindow.PenColor = "Black";
                 Microsoft.SmallBasic.Library.GraphicsWindow.DrawLine(orgx, orgy, x, y);
             }
         }
@@ -56,7 +56,7 @@ internal sealed class _SmallBasicProgram
     {
         if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.GraphicsWindow.LastKey == @return))
         {
-            Microsoft.SmallBasic.Library.GraphicsWindow.ShowMessage((Microsoft.SmallBasic.Library.Primitive)"Click the Mouse, or nothing is gonna happen!", (Microsoft.SmallBasic.Library.Primitive)"Hey!");
+            Microsoft.SmallBasic.Library.GraphicsWindow.ShowMessage("Click the Mouse, or nothing is gonna happen!", "Hey!");
         }
     }
 
@@ -64,7 +64,7 @@ internal sealed class _SmallBasicProgram
     {
         if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.GraphicsWindow.LastKey == esc))
         {
-            Microsoft.SmallBasic.Library.GraphicsWindow.ShowMessage((Microsoft.SmallBasic.Library.Primitive)"Leaving so soon?", (Microsoft.SmallBasic.Library.Primitive)"Hey!");
+            Microsoft.SmallBasic.Library.GraphicsWindow.ShowMessage("Leaving so soon?", "Hey!");
         }
     }
 
